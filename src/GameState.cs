@@ -122,5 +122,8 @@ public class GameState : MonoBehaviour {
 	}
 	
 	// Default Settings
-	public void ResetDefaultSettings() {}
+	public void ResetDefaultSettings() {
+		// Time runs again after a paused or finished match
+		Time.timeScale = 1f;
+	}
 }
