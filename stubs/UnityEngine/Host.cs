@@ -73,8 +73,7 @@ namespace UnityEngine
 
 		internal static void StartCoroutine(MonoBehaviour owner, string name)
 		{
-			Routine r = new Routine { owner = owner, name = name };
-			r.steps = (IEnumerator)owner.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(owner, null);
+			Routine r = new Routine { owner = owner, name = name, steps = (IEnumerator)owner.Call(name) };
 			coroutines.Add(r);
 			Resume(r);
 		}

@@ -115,13 +115,11 @@ namespace UnityEngine
 			Call(message);
 		}
 
-		internal void Call(string message)
+		// Gives what the method returns, such as a coroutine's steps
+		internal object Call(string message)
 		{
 			MethodInfo method = GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method != null && method.GetParameters().Length == 0)
-			{
-				method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
-			}
+			return method != null && method.GetParameters().Length == 0 ? method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null) : null;
 		}
 	}
 
