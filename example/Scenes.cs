@@ -42,7 +42,7 @@ public static class Scenes
 	static void Grid(string name, int buttonType, float y)
 	{
 		CreateButtonsAll grid = new GameObject(name).AddComponent<CreateButtonsAll>();
-		grid.transform.position = new Vector3(0, y, 0);
+		grid.transform.position = new Vector3(-1, y, 0);
 		grid.buttonType = buttonType;
 		grid.buttonPreFab = (GameObject)Resources.Load("PreFabs/UI/Menu/AvailableBox");
 		grid.buttonOffset = new Vector3(1, 1, 0);

@@ -42,7 +42,7 @@ public class CreateButtonsAll : MonoBehaviour {
 				}
 			
 				// Create button instance
-				buttonInstance = Instantiate(buttonPreFab, new Vector3(posX + parentPos.x, buttonPosition.y + parentPos.y, parentPos.z), Quaternion.identity) as GameObject;
+				buttonInstance = Instantiate(buttonPreFab, new Vector3(posX, buttonPosition.y + parentPos.y, parentPos.z), Quaternion.identity) as GameObject;
 				buttonInstance.transform.parent = gameObject.transform;
 			
 				// Set button class
@@ -58,7 +58,7 @@ public class CreateButtonsAll : MonoBehaviour {
 			posX = parentPos.x + buttonPosition.x;
 		
 			// Increment Y
-			buttonPosition.y = row * -1;
+			buttonPosition.y -= buttonOffset.y;
 		}
 	}
 	

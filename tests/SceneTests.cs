@@ -58,6 +58,8 @@ public class SceneTests
 		Play.Start("Menu");
 		Assert.Equal(new[] { "26-Knight", "27-Archer", "28-Thief", "29-Ninja", "30-Warrior", "31-Paladin", "20-Laser", "21-Heal", "22-Meteor", "33-Economist", "23-Miner", "32-ArcaneMastery" }, Play.Buttons().Select(b => b.sprite.name));
 		Assert.Equal(new[] { "26-Knight" }, Play.Buttons().Where(b => b.color.Equals(Color.white)).Select(b => b.sprite.name));
+		// Rows of three from the grid's corner, each row one offset lower
+		Assert.Equal(new[] { "-1,0", "0,0", "1,0", "-1,-1", "0,-1", "1,-1" }, Play.Buttons().Take(6).Select(b => b.transform.position.x + "," + b.transform.position.y));
 
 		Play.Click("Knight");
 		Assert.Equal("", PlayerStats.GetUnitsSetup());
