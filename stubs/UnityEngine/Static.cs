@@ -42,16 +42,11 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random generator = new System.Random();
-		static int current;
 
+		// Set only: the scripts seed it and never read it back
 		public static int seed
 		{
-			get { return current; }
-			set
-			{
-				current = value;
-				generator = new System.Random(value);
-			}
+			set { generator = new System.Random(value); }
 		}
 
 		// From min to max - 1
