@@ -19,7 +19,7 @@ public static class Utilities {
 	
 	public static void RandomSeed() {
 		// Only 1000 possible seeds, because the seed is the current millisecond (0 to 999).
-		Random.seed = int.Parse(System.DateTime.Now.Millisecond.ToString());
+		Random.seed = System.DateTime.Now.Millisecond;
 	}
 	
 	public static int Randomize(int min, int max) {
